@@ -1,5 +1,4 @@
 using EldeRen.Application;
-using EldeRen.Notifications;
 using EldeRen.Procedure;
 using EldeRen.Utils;
 using EldeRen.Data.ADO;

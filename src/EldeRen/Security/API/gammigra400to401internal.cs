@@ -3,6 +3,7 @@ using EldeRen.Application;
 using EldeRen.Data.NTier;
 using EldeRen.Procedure;
 using EldeRen.Utils;
+using Jalnora.Security.API;
 namespace EldeRen.Security.API
 {
 	/// <summary>
@@ -818,5 +819,115 @@ namespace EldeRen.Security.API
 		private string[] P00GZ18_A615AppMnuOptGUID ;
 		private long[] P00GZ18_A614AppMnuOptId ;
 		private EldeRen.Data.NTier.IDataStoreProvider pr_gam ;
+	}
+
+	/// <summary>
+	/// Cursors of the "Default" store, by the number that gammigra400to401internal runs them
+	/// with.
+	/// </summary>
+	public class gammigra400to401internal__default : EldeRen.Data.NTier.DataStoreHelperBase, EldeRen.Data.NTier.IDataStoreHelper
+	{
+		private static EldeRen.Data.NTier.ADO.CursorDef[] def;
+
+		public EldeRen.Data.NTier.ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return Array.ConvertAll(def, d => new EldeRen.Data.NTier.ADO.Cursor(d));
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				const string menus = "SELECT AppMnuName, AppMnuGUID, RepId, AppId, AppMnuId FROM AppMenu WHERE AppMnuName = ";
+				const string menuUpdate = "UPDATE AppMenu SET AppMnuGUID = @p1 WHERE RepId = @p2 AND AppId = @p3 AND AppMnuId = @p4";
+				def = new EldeRen.Data.NTier.ADO.CursorDef[] {
+					new EldeRen.Data.NTier.ADO.CursorDef("SELECT UserPwdEncryption, UserPwd, UserIsDevice, UserName, UserGUID FROM \"User\" WHERE UserIsDevice AND (RTRIM(UserPwd) = '' OR RTRIM(COALESCE(UserPwdEncryption, '')) = '') ORDER BY UserGUID"),
+					new EldeRen.Data.NTier.ADO.CursorDef("UPDATE \"User\" SET UserPwdEncryption = @p1, UserPwd = @p2 WHERE UserGUID = @p3"),
+					new EldeRen.Data.NTier.ADO.CursorDef(menus + "'GAMBackendMainMenu' ORDER BY RepId, AppId, AppMnuId"),
+					new EldeRen.Data.NTier.ADO.CursorDef(menuUpdate),
+					new EldeRen.Data.NTier.ADO.CursorDef(menus + "'GAMBackendSettingsMenu' ORDER BY RepId, AppId, AppMnuId"),
+					new EldeRen.Data.NTier.ADO.CursorDef(menuUpdate),
+					new EldeRen.Data.NTier.ADO.CursorDef("SELECT AppEnvGUID, RepId, AppId, AppEnvId FROM AppEnvironment ORDER BY RepId, AppId, AppEnvId"),
+					new EldeRen.Data.NTier.ADO.CursorDef("UPDATE AppEnvironment SET AppEnvGUID = @p1 WHERE RepId = @p2 AND AppId = @p3 AND AppEnvId = @p4"),
+					new EldeRen.Data.NTier.ADO.CursorDef("SELECT AppEnvSrvVirDir, AppEnvName, AppEnvId, RepId, AppEnvSrvHttps, AppEnvSrvHost, AppEnvSrvPort, AppEnvSrvPgmPac, AppEnvSrvPgmExt, AppId FROM AppEnvironment ORDER BY RepId, AppId, AppEnvId LIMIT 1"),
+					new EldeRen.Data.NTier.ADO.CursorDef("SELECT e.AppEnvUpdUser, e.AppEnvCreUser, a.AppId, a.RepId, a.AppCurEnvId FROM Application a LEFT JOIN AppEnvironment e ON e.RepId = a.RepId AND e.AppId = a.AppId AND e.AppEnvId = a.AppCurEnvId ORDER BY a.RepId, a.AppId"),
+					new EldeRen.Data.NTier.ADO.CursorDef("SELECT RepId, AppId, AppEnvId FROM AppEnvironment WHERE RepId = @p1 AND AppId = @p2 ORDER BY AppEnvId LIMIT 1"),
+					new EldeRen.Data.NTier.ADO.CursorDef("INSERT INTO AppEnvironment (RepId, AppId, AppEnvId, AppEnvGUID, AppEnvSrvHost, AppEnvSrvPort, AppEnvSrvVirDir, AppEnvSrvHttps, AppEnvSrvPgmPac, AppEnvSrvPgmExt, AppEnvOrder, AppEnvName, AppEnvCreDate, AppEnvCreUser, AppEnvUpdDate, AppEnvUpdUser) VALUES (@p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16)"),
+					new EldeRen.Data.NTier.ADO.CursorDef("INSERT INTO ApplicationNum (RepId, AppId, AppNumId, AppNumLast, AppNumDate) VALUES (@p1, @p2, @p3, @p4, @p5)"),
+					new EldeRen.Data.NTier.ADO.CursorDef("UPDATE Application SET AppCurEnvId = @p1 WHERE RepId = @p2 AND AppId = @p3"),
+					new EldeRen.Data.NTier.ADO.CursorDef("SELECT SysParId FROM SysPar WHERE SysParId = 'GAMVersion'"),
+					new EldeRen.Data.NTier.ADO.CursorDef("INSERT INTO SysPar (SysParId, SysParVal) VALUES (@p1, @p2)"),
+					new EldeRen.Data.NTier.ADO.CursorDef("SELECT AppMnuId, AppId, RepId, AppMnuOptName, AppMnuOptGUID, AppMnuOptId FROM AppMenuOption WHERE RepId = @p1 AND AppId = @p2 AND AppMnuId = @p3 ORDER BY AppMnuOptId"),
+					new EldeRen.Data.NTier.ADO.CursorDef("UPDATE AppMenuOption SET AppMnuOptGUID = @p1 WHERE RepId = @p2 AND AppId = @p3 AND AppMnuId = @p4 AND AppMnuOptId = @p5")
+				};
+			}
+		}
+
+		public void getResults( int cursor ,EldeRen.Data.NTier.IFieldGetter rslt ,Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+				case 2 :
+				case 4 :
+					ReadResults(rslt, buf, 1);
+					return;
+				case 8 :
+					ReadResults(rslt, buf, 1, 3, 9, 11, 13);
+					return;
+				case 9 :
+					ReadResults(rslt, buf, 1, 3, 7);
+					return;
+				case 16 :
+					ReadResults(rslt, buf, 4);
+					return;
+				default :
+					ReadResults(rslt, buf);
+					return;
+			}
+		}
+
+		public override void setParameters( int cursor ,EldeRen.Data.NTier.IFieldSetter stmt ,Object[] parms )
+		{
+			switch ( cursor )
+			{
+				case 1 :
+				case 13 :
+					BindParameters(stmt, parms, 0);
+					return;
+				case 11 :
+					BindParameters(stmt, parms, 5, 7, 10, 12, 15, 17, 19, 21, 23);
+					return;
+				default :
+					BindParameters(stmt, parms);
+					return;
+			}
+		}
+
+		public override String getDataStoreName( )
+		{
+			return "Default";
+		}
+	}
+
+	/// <summary>
+	/// The "GAM" store: this procedure runs no cursor on it.
+	/// </summary>
+	public class gammigra400to401internal__gam : EldeRen.Data.NTier.DataStoreHelperBase, EldeRen.Data.NTier.IDataStoreHelper
+	{
+		public EldeRen.Data.NTier.ICursor[] getCursors( )
+		{
+			return new EldeRen.Data.NTier.ADO.Cursor[] {};
+		}
+
+		public void getResults( int cursor ,EldeRen.Data.NTier.IFieldGetter rslt ,Object[] buf )
+		{
+		}
+
+		public override String getDataStoreName( )
+		{
+			return "GAM";
+		}
 	}
 }

@@ -3,15 +3,11 @@ using System.Data.SqlClient;
 using System.EnterpriseServices;
 using System.Web.Services;
 using System.Xml.Serialization;
-using Jalnora.Security.API4;
 using EldeRen.Application;
 using EldeRen.Data;
 using EldeRen.Data.NTier;
 using EldeRen.Data.NTier.ADO;
-using EldeRen.Services;
-using EldeRen.Storage;
 using EldeRen.Utils;
-using EldeRen.Management;
 namespace Jalnora.Security.API
 {
    /// <summary>

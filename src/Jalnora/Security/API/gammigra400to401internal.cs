@@ -3,6 +3,7 @@ using System.Threading;
 using EldeRen.Application;
 using EldeRen.Data;
 using EldeRen.Data.NTier;
+using EldeRen.Data.NTier.ADO;
 using EldeRen.Procedure;
 using EldeRen.Utils;
 namespace Jalnora.Security.API {
@@ -964,6 +965,133 @@ namespace Jalnora.Security.API {
 		private String[] P00GZ24_A615AppMnuOptGUID ;
 		private long[] P00GZ24_A614AppMnuOptId ;
 		private IDataStoreProvider pr_gam ;
+	}
+
+	/// <summary>
+	/// Cursors of the "Default" store, by the number that gammigra400to401internal runs them
+	/// with.
+	/// </summary>
+	public class gammigra400to401internal__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return Array.ConvertAll(def, d => new Cursor(d));
+		}
+
+		private static CursorDef[] def;
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				CursorDef menu = new CursorDef("SELECT AppMnuName, AppMnuGUID, RepId, AppId, AppMnuId FROM AppMenu WHERE RepId = @p1 AND AppId = @p2 AND AppMnuId = @p3");
+				CursorDef menuKeys = new CursorDef("SELECT RepId, AppId, AppMnuId FROM AppMenu ORDER BY RepId, AppId, AppMnuId");
+				CursorDef menuUpdate = new CursorDef("UPDATE AppMenu SET AppMnuGUID = @p1 WHERE RepId = @p2 AND AppId = @p3 AND AppMnuId = @p4");
+				def= new CursorDef[] {
+					new CursorDef("SELECT UserPwdEncryption, UserPwd, UserIsDevice, UserName, UserGUID FROM \"User\" WHERE UserGUID = @p1"),
+					new CursorDef("SELECT UserGUID FROM \"User\" ORDER BY UserGUID"),
+					new CursorDef("UPDATE \"User\" SET UserPwdEncryption = @p1, UserPwd = @p2 WHERE UserGUID = @p3"),
+					menu, menuKeys, menuUpdate,
+					menu, menuKeys, menuUpdate,
+					new CursorDef("SELECT AppEnvGUID, RepId, AppId, AppEnvId FROM AppEnvironment WHERE RepId = @p1 AND AppId = @p2 AND AppEnvId = @p3"),
+					new CursorDef("SELECT RepId, AppId, AppEnvId FROM AppEnvironment ORDER BY RepId, AppId, AppEnvId"),
+					new CursorDef("UPDATE AppEnvironment SET AppEnvGUID = @p1 WHERE RepId = @p2 AND AppId = @p3 AND AppEnvId = @p4"),
+					new CursorDef("SELECT AppEnvSrvVirDir, AppEnvName, AppEnvId, RepId, AppEnvSrvHttps, AppEnvSrvHost, AppEnvSrvPort, AppEnvSrvPgmPac, AppEnvSrvPgmExt, AppId FROM AppEnvironment ORDER BY RepId, AppId, AppEnvId LIMIT 1"),
+					new CursorDef("SELECT AppId, RepId, AppCurEnvId FROM Application WHERE RepId = @p1 AND AppId = @p2"),
+					new CursorDef("SELECT RepId, AppId FROM Application ORDER BY RepId, AppId"),
+					new CursorDef("SELECT AppEnvUpdUser, AppEnvCreUser FROM AppEnvironment WHERE RepId = @p1 AND AppId = @p2 AND AppEnvId = @p3"),
+					new CursorDef("SELECT RepId, AppId, AppEnvId FROM AppEnvironment WHERE RepId = @p1 AND AppId = @p2 ORDER BY AppEnvId LIMIT 1"),
+					new CursorDef("INSERT INTO AppEnvironment (RepId, AppId, AppEnvId, AppEnvGUID, AppEnvSrvHost, AppEnvSrvPort, AppEnvSrvVirDir, AppEnvSrvHttps, AppEnvSrvPgmPac, AppEnvSrvPgmExt, AppEnvOrder, AppEnvName, AppEnvCreDate, AppEnvCreUser, AppEnvUpdDate, AppEnvUpdUser) VALUES (@p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16)"),
+					new CursorDef("INSERT INTO ApplicationNum (RepId, AppId, AppNumId, AppNumLast, AppNumDate) VALUES (@p1, @p2, @p3, @p4, @p5)"),
+					new CursorDef("UPDATE Application SET AppCurEnvId = @p1 WHERE RepId = @p2 AND AppId = @p3"),
+					new CursorDef("SELECT SysParId FROM SysPar WHERE SysParId = 'GAMVersion'"),
+					new CursorDef("INSERT INTO SysPar (SysParId, SysParVal) VALUES (@p1, @p2)"),
+					new CursorDef("SELECT AppMnuId, AppId, RepId, AppMnuOptName, AppMnuOptGUID, AppMnuOptId FROM AppMenuOption WHERE RepId = @p1 AND AppId = @p2 AND AppMnuId = @p3 AND AppMnuOptId = @p4"),
+					new CursorDef("SELECT AppMnuOptId, RepId, AppId, AppMnuId FROM AppMenuOption WHERE (RepId, AppId, AppMnuId) >= (@p1, @p2, @p3) AND (RepId, AppId, AppMnuId) <= (@p4, @p5, @p6) ORDER BY RepId, AppId, AppMnuId, AppMnuOptId"),
+					new CursorDef("UPDATE AppMenuOption SET AppMnuOptGUID = @p1 WHERE RepId = @p2 AND AppId = @p3 AND AppMnuId = @p4 AND AppMnuOptId = @p5")
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+				case 3 :
+				case 6 :
+					ReadResults(rslt, buf, 1);
+					return;
+				case 12 :
+					ReadResults(rslt, buf, 1, 3, 9, 11, 13);
+					return;
+				case 13 :
+					ReadResults(rslt, buf, 3);
+					return;
+				case 15 :
+					ReadResults(rslt, buf, 1, 3);
+					return;
+				case 22 :
+					ReadResults(rslt, buf, 4);
+					return;
+				default :
+					ReadResults(rslt, buf);
+					return;
+			}
+		}
+
+		public override void setParameters( int cursor ,
+											 IFieldSetter stmt ,
+											 Object[] parms )
+		{
+			switch ( cursor )
+			{
+				case 2 :
+				case 19 :
+					BindParameters(stmt, parms, 0);
+					return;
+				case 15 :
+					BindParameters(stmt, parms, 2);
+					return;
+				case 17 :
+					BindParameters(stmt, parms, 5, 7, 10, 12, 15, 17, 19, 21, 23);
+					return;
+				default :
+					BindParameters(stmt, parms);
+					return;
+			}
+		}
+
+		public override String getDataStoreName( )
+		{
+			return "Default";
+		}
+	}
+
+	/// <summary>
+	/// The "GAM" store: this procedure runs no cursor on it.
+	/// </summary>
+	public class gammigra400to401internal__gam : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			return new Cursor[] {
+			};
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+		}
+
+		public override String getDataStoreName( )
+		{
+			return "GAM";
+		}
 	}
 
 }

@@ -558,4 +558,65 @@ namespace Jalnora.Security.API
 
 	}
 
+	/// <summary>
+	/// Cursors of the "Default" store: 0 to 3 read and write the SysPar rows, then each counter
+	/// kind of RepositoryNum has a read, an update and an insert (4 to 15).
+	/// </summary>
+	public class gamreturnidentificator__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return Array.ConvertAll(def, d => new Cursor(d));
+		}
+
+		private static CursorDef[] def;
+		private const string RepositoryNumUpdate = "UPDATE RepositoryNum SET RepNumLast = @p1, RepNumDate = @p2 WHERE RepId = @p3 AND RepNumId = @p4";
+		private const string RepositoryNumInsert = "INSERT INTO RepositoryNum (RepId, RepNumId, RepNumLast, RepNumDate) VALUES (@p1, @p2, @p3, @p4)";
+
+		/// <summary>
+		/// The counter row of the kind, for the repositories from @p1 to @p2.
+		/// </summary>
+		private static CursorDef RepositoryNumRead( string kind )
+		{
+			return new CursorDef("SELECT RepNumId, RepId, RepNumLast, RepNumDate FROM RepositoryNum WHERE RepId >= @p1 AND RepId <= @p2 AND RepNumId = '" + kind + "' ORDER BY RepId, RepNumId");
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				def= new CursorDef[] {
+					new CursorDef("SELECT SysParId, SysParVal FROM SysPar WHERE SysParId = @p1"),
+					new CursorDef("SELECT SysParId FROM SysPar ORDER BY SysParId"),
+					new CursorDef("UPDATE SysPar SET SysParVal = @p1 WHERE SysParId = @p2"),
+					new CursorDef("INSERT INTO SysPar (SysParId, SysParVal) VALUES (@p1, @p2)"),
+					RepositoryNumRead("SecurityPolicy"), new CursorDef(RepositoryNumUpdate), new CursorDef(RepositoryNumInsert),
+					RepositoryNumRead("Role"), new CursorDef(RepositoryNumUpdate), new CursorDef(RepositoryNumInsert),
+					RepositoryNumRead("AppType"), new CursorDef(RepositoryNumUpdate), new CursorDef(RepositoryNumInsert),
+					RepositoryNumRead("Application"), new CursorDef(RepositoryNumUpdate), new CursorDef(RepositoryNumInsert)
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			ReadResults(rslt, buf);
+		}
+
+		public override void setParameters( int cursor ,
+											 IFieldSetter stmt ,
+											 Object[] parms )
+		{
+			BindParameters(stmt, parms);
+		}
+
+		public override String getDataStoreName( )
+		{
+			return "Default";
+		}
+	}
+
 }

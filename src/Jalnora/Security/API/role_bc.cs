@@ -4,10 +4,8 @@ using EldeRen.Cache;
 using EldeRen.Data;
 using EldeRen.Data.NTier;
 using EldeRen.Http;
-using EldeRen.Mail;
 using EldeRen.Metadata;
 using EldeRen.Procedure;
-using EldeRen.Reorg;
 using EldeRen.Search;
 using EldeRen.Utils;
 namespace Jalnora.Security.API

@@ -3,7 +3,7 @@ using EldeRen.Resources;
 
 using System;
 
-namespace EldeRen.Security.API
+namespace Jalnora.Security.API
 {
 	public class role_bc__gam : EldeRen.Data.NTier.DataStoreHelperBase, EldeRen.Data.NTier.IDataStoreHelper
 	{
