@@ -27,6 +27,8 @@ namespace Jalnora.Security.API
 			trn = new role_bc(context);
 			trn.initialize();
 			trn.SetSDT(this, 1);
+			// SetSDT copies the component's empty mode over this one: a new SDT is an insert.
+			trn.SetMode("INS");
 			// Only what the caller sets afterwards counts as changed.
 			ClearDirties();
 		}
