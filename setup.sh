@@ -13,6 +13,9 @@ if [ ${#need[@]} -gt 0 ]; then
   $sudo apt-get update -qq
   $sudo env DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
+if [ -z "$(pg_lsclusters -h)" ]; then
+  $sudo pg_createcluster "$(ls /usr/lib/postgresql | sort -V | tail -n 1)" main >/dev/null
+fi
 read -r version cluster _ < <(pg_lsclusters -h | head -n 1)
 $sudo pg_ctlcluster "$version" "$cluster" start >/dev/null 2>&1 || true
 as_postgres() { $sudo runuser -u postgres -- "$@"; }
