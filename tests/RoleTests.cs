@@ -94,6 +94,14 @@ namespace Tests
 			Assert.Equal(new[] {"Reviewers|True"}, Rows("SELECT RoleName, RoleUpdDate > '2001-01-02' FROM Role"));
 			Assert.Equal(new[] {"en|Reviewers en"}, Rows("SELECT RoleLngId, RoleNameLng FROM RoleLng"));
 			Assert.Single(role.gxTpr_Lng);
+			// A role stored without a name takes one.
+			Execute("UPDATE Role SET RoleName = NULL");
+			role = Loaded(context, id);
+			role.gxTpr_Rolename = "Named";
+			role.Save();
+			Assert.Equal(0, role.getTransaction().Errors());
+			context.CommitDataStores("test", null);
+			Assert.Equal(new[] {"Named"}, Rows("SELECT RoleName FROM Role"));
 		}
 
 		[Fact]

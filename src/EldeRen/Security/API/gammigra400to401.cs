@@ -42,7 +42,6 @@ namespace EldeRen.Security.API
 			Iagammigra400to401QC job = null;
 			try
 			{
-				Object connection = System.Runtime.InteropServices.Marshal.BindToMoniker("new:" + "EldeRen.Security.API.agammigra400to401QC");
 				// The queue moniker hands the call to COM+ to run later, so execute returns before
 				// the migration runs and its errors never reach this caller.
 				job = (Iagammigra400to401QC)System.Runtime.InteropServices.Marshal.BindToMoniker("queue:/new:" + "EldeRen.Security.API.agammigra400to401QC");

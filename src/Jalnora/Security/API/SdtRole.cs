@@ -70,14 +70,14 @@ namespace Jalnora.Security.API
 		public int gxTpr_Repid { get { return gxTv_Repid; } set { gxTv_Repid = value; SetDirty("Repid"); } }
 		public long gxTpr_Roleid { get { return gxTv_Roleid; } set { gxTv_Roleid = value; SetDirty("Roleid"); } }
 		public string gxTpr_Roleguid { get { return gxTv_Roleguid; } set { gxTv_Roleguid = value; SetDirty("Roleguid"); } }
-		public string gxTpr_Roleextid { get { return gxTv_Roleextid; } set { gxTv_Roleextid = value; SetDirty("Roleextid"); } }
-		public string gxTpr_Rolename { get { return gxTv_Rolename; } set { gxTv_Rolename = value; SetDirty("Rolename"); } }
-		public string gxTpr_Roledsc { get { return gxTv_Roledsc; } set { gxTv_Roledsc = value; SetDirty("Roledsc"); } }
-		public int gxTpr_Rolesecpolid { get { return gxTv_Rolesecpolid; } set { gxTv_Rolesecpolid = value; SetDirty("Rolesecpolid"); } }
-		public DateTime gxTpr_Rolecredate { get { return gxTv_Rolecredate; } set { gxTv_Rolecredate = value; SetDirty("Rolecredate"); } }
-		public string gxTpr_Rolecreuser { get { return gxTv_Rolecreuser; } set { gxTv_Rolecreuser = value; SetDirty("Rolecreuser"); } }
-		public DateTime gxTpr_Roleupddate { get { return gxTv_Roleupddate; } set { gxTv_Roleupddate = value; SetDirty("Roleupddate"); } }
-		public string gxTpr_Roleupduser { get { return gxTv_Roleupduser; } set { gxTv_Roleupduser = value; SetDirty("Roleupduser"); } }
+		public string gxTpr_Roleextid { get { return gxTv_Roleextid; } set { gxTv_Roleextid = value; gxTpr_Roleextid_N = 0; SetDirty("Roleextid"); } }
+		public string gxTpr_Rolename { get { return gxTv_Rolename; } set { gxTv_Rolename = value; gxTpr_Rolename_N = 0; SetDirty("Rolename"); } }
+		public string gxTpr_Roledsc { get { return gxTv_Roledsc; } set { gxTv_Roledsc = value; gxTpr_Roledsc_N = 0; SetDirty("Roledsc"); } }
+		public int gxTpr_Rolesecpolid { get { return gxTv_Rolesecpolid; } set { gxTv_Rolesecpolid = value; gxTpr_Rolesecpolid_N = 0; SetDirty("Rolesecpolid"); } }
+		public DateTime gxTpr_Rolecredate { get { return gxTv_Rolecredate; } set { gxTv_Rolecredate = value; gxTpr_Rolecredate_N = 0; SetDirty("Rolecredate"); } }
+		public string gxTpr_Rolecreuser { get { return gxTv_Rolecreuser; } set { gxTv_Rolecreuser = value; gxTpr_Rolecreuser_N = 0; SetDirty("Rolecreuser"); } }
+		public DateTime gxTpr_Roleupddate { get { return gxTv_Roleupddate; } set { gxTv_Roleupddate = value; gxTpr_Roleupddate_N = 0; SetDirty("Roleupddate"); } }
+		public string gxTpr_Roleupduser { get { return gxTv_Roleupduser; } set { gxTv_Roleupduser = value; gxTpr_Roleupduser_N = 0; SetDirty("Roleupduser"); } }
 		public GXBaseCollection<SdtRole_Language> gxTpr_Lng { get; } = new GXBaseCollection<SdtRole_Language>();
 		public GXBaseCollection<SdtRole_Property> gxTpr_Prop { get; } = new GXBaseCollection<SdtRole_Property>();
 		public int gxTpr_Repid_Z { get; set; }
@@ -117,8 +117,8 @@ namespace Jalnora.Security.API
 		public string gxTpr_Mode { get; set; } = "";
 		public short gxTpr_Modified { get; set; }
 		public string gxTpr_Rolelngid { get { return gxTv_Rolelngid; } set { gxTv_Rolelngid = value; gxTpr_Modified = 1; } }
-		public string gxTpr_Rolenamelng { get { return gxTv_Rolenamelng; } set { gxTv_Rolenamelng = value; gxTpr_Modified = 1; } }
-		public string gxTpr_Roledsclng { get { return gxTv_Roledsclng; } set { gxTv_Roledsclng = value; gxTpr_Modified = 1; } }
+		public string gxTpr_Rolenamelng { get { return gxTv_Rolenamelng; } set { gxTv_Rolenamelng = value; gxTpr_Rolenamelng_N = 0; gxTpr_Modified = 1; } }
+		public string gxTpr_Roledsclng { get { return gxTv_Roledsclng; } set { gxTv_Roledsclng = value; gxTpr_Roledsclng_N = 0; gxTpr_Modified = 1; } }
 		public string gxTpr_Rolelngid_Z { get; set; } = "";
 		public string gxTpr_Rolenamelng_Z { get; set; } = "";
 		public string gxTpr_Roledsclng_Z { get; set; } = "";
@@ -143,7 +143,7 @@ namespace Jalnora.Security.API
 		public short gxTpr_Modified { get; set; }
 		public string gxTpr_Rolepropid { get { return gxTv_Rolepropid; } set { gxTv_Rolepropid = value; gxTpr_Modified = 1; } }
 		public string gxTpr_Roleproptoken { get { return gxTv_Roleproptoken; } set { gxTv_Roleproptoken = value; gxTpr_Modified = 1; } }
-		public string gxTpr_Rolepropvalue { get { return gxTv_Rolepropvalue; } set { gxTv_Rolepropvalue = value; gxTpr_Modified = 1; } }
+		public string gxTpr_Rolepropvalue { get { return gxTv_Rolepropvalue; } set { gxTv_Rolepropvalue = value; gxTpr_Rolepropvalue_N = 0; gxTpr_Modified = 1; } }
 		public string gxTpr_Rolepropid_Z { get; set; } = "";
 		public string gxTpr_Roleproptoken_Z { get; set; } = "";
 		public string gxTpr_Rolepropvalue_Z { get; set; } = "";

@@ -43,7 +43,6 @@ namespace Jalnora.Security.API
 		{
 			Iagammigra400to401QC job= null;
 			try {
-				object newJob = System.Runtime.InteropServices.Marshal.BindToMoniker("new:Jalnora.Security.API.agammigra400to401QC");
 				job = (Iagammigra400to401QC)(System.Runtime.InteropServices.Marshal.BindToMoniker("queue:/new:Jalnora.Security.API.agammigra400to401QC"));
 				job.execute();
 			} finally {

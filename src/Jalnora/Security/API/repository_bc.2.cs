@@ -88,10 +88,9 @@ namespace Jalnora.Security.API
 				AnyError = 1 ;
 			}
 			pr_default.close(13);
-			// The name is required: it fails when the name read from the stored row was null or
-			// the current name is blank after right-trimming, so a name of only spaces is
-			// rejected.
-			if ( ! ( ! BC000J9_n446RepName[0] && ! String.IsNullOrEmpty(StringUtil.RTrim( A446RepName)) ) )
+			// The name is required: it fails when the current name is blank after right-trimming,
+			// so a name of only spaces is rejected.
+			if ( String.IsNullOrEmpty(StringUtil.RTrim( A446RepName)) )
 			{
 				GX_msglist.addItem(gxdomaingamerrormessages.getDescription(context,178), 1, "");
 				AnyError = 1 ;
