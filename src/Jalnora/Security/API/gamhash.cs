@@ -89,8 +89,8 @@ namespace Jalnora.Security.API
 			{
 				AV11HashAlg = AV11HashAlg.create(context.GetMessage( "SHA512", ""));
 				AV9StringHash = AV11HashAlg.computehash(AV8String);
-				AV9StringHash = StringUtil.StringReplace( AV9StringHash, StringUtil.Chr( (short)(13)), "");
-				AV9StringHash = StringUtil.StringReplace( AV9StringHash, StringUtil.Chr( (short)(10)), "");
+				AV9StringHash = StringUtil.StringReplace( AV9StringHash, StringUtil.Chr( 13), "");
+				AV9StringHash = StringUtil.StringReplace( AV9StringHash, StringUtil.Chr( 10), "");
 			}
 			else if ( StringUtil.StrCmp(AV12GAMUserPwdEncription, "rs2") == 0 )
 			{

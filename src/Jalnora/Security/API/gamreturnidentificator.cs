@@ -144,7 +144,7 @@ namespace Jalnora.Security.API
 							// The counter is stored as text. For example, "41" gives Id 42, which
 							// is written back as "42" in a 12-digit field.
 							AV10Id = ((long)(NumberUtil.Val( A37SysParVal, ".")+1)) ;
-							A37SysParVal = StringUtil.Trim( StringUtil.Str( (decimal)(AV10Id), 12, 0));
+							A37SysParVal = StringUtil.Trim( StringUtil.Str( AV10Id, 12, 0));
 							pr_default.execute(2, new Object[] {A37SysParVal, A36SysParId});
 							pr_default.close(2);
 							dsDefault.SmartCacheProvider.SetUpdated("SysPar") ;
@@ -161,7 +161,7 @@ namespace Jalnora.Security.API
 				{
 					AV10Id = 1 ;
 					A36SysParId = context.GetMessage( "LastRepId", "") ;
-					A37SysParVal = StringUtil.Trim( StringUtil.Str( (decimal)(AV10Id), 12, 0));
+					A37SysParVal = StringUtil.Trim( StringUtil.Str( AV10Id, 12, 0));
 					pr_default.execute(3, new Object[] {A36SysParId, A37SysParVal});
 					pr_default.close(3);
 					dsDefault.SmartCacheProvider.SetUpdated("SysPar") ;
@@ -404,7 +404,7 @@ namespace Jalnora.Security.API
 			P00096_A364RepNumLast = new long[1] ;
 			P00096_A365RepNumDate = new DateTime[] {DateTime.MinValue} ;
 			A363RepNumId = "";
-			A365RepNumDate = (DateTime)(DateTime.MinValue);
+			A365RepNumDate = DateTime.MinValue;
 			P00099_A363RepNumId = new string[] {""} ;
 			P00099_A1RepId = new int[1] ;
 			P00099_A364RepNumLast = new long[1] ;

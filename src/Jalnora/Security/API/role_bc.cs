@@ -228,7 +228,7 @@ namespace Jalnora.Security.API
 							}
 						}
 					}
-					VarsToRow135( ((SdtRole_Property)((SdtRole_Property)bcRole.gxTpr_Prop.Item(nGXsfl_135_idx))) ) ;
+					VarsToRow135( bcRole.gxTpr_Prop.Item(nGXsfl_135_idx) ) ;
 				}
 			}
 		}
@@ -323,7 +323,7 @@ namespace Jalnora.Security.API
 							}
 						}
 					}
-					VarsToRow128( ((SdtRole_Language)((SdtRole_Language)bcRole.gxTpr_Lng.Item(nGXsfl_128_idx))) ) ;
+					VarsToRow128( bcRole.gxTpr_Lng.Item(nGXsfl_128_idx) ) ;
 				}
 			}
 		}
@@ -976,7 +976,7 @@ namespace Jalnora.Security.API
 						}
 					}
 				}
-				KeyVarsToRow128( ((SdtRole_Language)((SdtRole_Language)bcRole.gxTpr_Lng.Item(nGXsfl_128_idx))) ) ;
+				KeyVarsToRow128( bcRole.gxTpr_Lng.Item(nGXsfl_128_idx) ) ;
 			}
 			if ( AnyError == 0 )
 			{
@@ -1010,7 +1010,7 @@ namespace Jalnora.Security.API
 						// was stored. A later save then compares against the current data.
 						Gx_mode = "UPD";
 						getByPrimaryKey01128( ) ;
-						VarsToRow128( ((SdtRole_Language)((SdtRole_Language)bcRole.gxTpr_Lng.Item(nGXsfl_128_idx))) ) ;
+						VarsToRow128( bcRole.gxTpr_Lng.Item(nGXsfl_128_idx) ) ;
 					}
 				}
 			}
@@ -1064,7 +1064,7 @@ namespace Jalnora.Security.API
 						}
 					}
 				}
-				KeyVarsToRow135( ((SdtRole_Property)((SdtRole_Property)bcRole.gxTpr_Prop.Item(nGXsfl_135_idx))) ) ;
+				KeyVarsToRow135( bcRole.gxTpr_Prop.Item(nGXsfl_135_idx) ) ;
 			}
 			if ( AnyError == 0 )
 			{
@@ -1094,7 +1094,7 @@ namespace Jalnora.Security.API
 					{
 						Gx_mode = "UPD";
 						getByPrimaryKey01135( ) ;
-						VarsToRow135( ((SdtRole_Property)((SdtRole_Property)bcRole.gxTpr_Prop.Item(nGXsfl_135_idx))) ) ;
+						VarsToRow135( bcRole.gxTpr_Prop.Item(nGXsfl_135_idx) ) ;
 					}
 				}
 			}
@@ -2091,7 +2091,7 @@ namespace Jalnora.Security.API
 			// The index is advanced before the item is read, so the collections are addressed from
 			// 1. A loop that starts the index at 0 reads item 1 first.
 			nGXsfl_128_idx = (short)(nGXsfl_128_idx+1);
-			RowToVars128( ((SdtRole_Language)bcRole.gxTpr_Lng.Item(nGXsfl_128_idx)), 1) ;
+			RowToVars128( bcRole.gxTpr_Lng.Item(nGXsfl_128_idx), 1) ;
 		}
 
 		protected void AddRow01135( )
@@ -2108,7 +2108,7 @@ namespace Jalnora.Security.API
 		{
 			// Same pre-increment as the language rows: item positions start at 1.
 			nGXsfl_135_idx = (short)(nGXsfl_135_idx+1);
-			RowToVars135( ((SdtRole_Property)bcRole.gxTpr_Prop.Item(nGXsfl_135_idx)), 1) ;
+			RowToVars135( bcRole.gxTpr_Prop.Item(nGXsfl_135_idx), 1) ;
 		}
 
 		protected void InitializeNonKey011( )
@@ -2116,7 +2116,7 @@ namespace Jalnora.Security.API
 			// AV23Now is reset to MinValue before the creation date is copied from it. The
 			// creation date therefore holds the unset marker, which standaloneModal replaces on
 			// insert.
-			AV23Now = (DateTime)(DateTime.MinValue);
+			AV23Now = DateTime.MinValue;
 			AV24UserGUIDLoged = "";
 			A3RoleExtId = "";
 			n3RoleExtId = false;
@@ -2126,7 +2126,7 @@ namespace Jalnora.Security.API
 			n740RoleDsc = false;
 			A4RoleSecPolId = 0;
 			n4RoleSecPolId = false;
-			A981RoleUpdDate = (DateTime)(DateTime.MinValue);
+			A981RoleUpdDate = DateTime.MinValue;
 			n981RoleUpdDate = false;
 			A982RoleUpdUser = "";
 			n982RoleUpdUser = false;
@@ -2140,9 +2140,9 @@ namespace Jalnora.Security.API
 			Z3RoleExtId = "";
 			Z15RoleName = "";
 			Z740RoleDsc = "";
-			Z979RoleCreDate = (DateTime)(DateTime.MinValue);
+			Z979RoleCreDate = DateTime.MinValue;
 			Z980RoleCreUser = "";
-			Z981RoleUpdDate = (DateTime)(DateTime.MinValue);
+			Z981RoleUpdDate = DateTime.MinValue;
 			Z982RoleUpdUser = "";
 			Z4RoleSecPolId = 0;
 		}
@@ -2226,14 +2226,14 @@ namespace Jalnora.Security.API
 			obj1.gxTpr_Rolecreuser_Z = Z980RoleCreUser;
 			obj1.gxTpr_Roleupddate_Z = Z981RoleUpdDate;
 			obj1.gxTpr_Roleupduser_Z = Z982RoleUpdUser;
-			obj1.gxTpr_Roleextid_N = (short)(Convert.ToInt16(n3RoleExtId));
-			obj1.gxTpr_Rolename_N = (short)(Convert.ToInt16(n15RoleName));
-			obj1.gxTpr_Roledsc_N = (short)(Convert.ToInt16(n740RoleDsc));
-			obj1.gxTpr_Rolesecpolid_N = (short)(Convert.ToInt16(n4RoleSecPolId));
-			obj1.gxTpr_Rolecredate_N = (short)(Convert.ToInt16(n979RoleCreDate));
-			obj1.gxTpr_Rolecreuser_N = (short)(Convert.ToInt16(n980RoleCreUser));
-			obj1.gxTpr_Roleupddate_N = (short)(Convert.ToInt16(n981RoleUpdDate));
-			obj1.gxTpr_Roleupduser_N = (short)(Convert.ToInt16(n982RoleUpdUser));
+			obj1.gxTpr_Roleextid_N = Convert.ToInt16(n3RoleExtId);
+			obj1.gxTpr_Rolename_N = Convert.ToInt16(n15RoleName);
+			obj1.gxTpr_Roledsc_N = Convert.ToInt16(n740RoleDsc);
+			obj1.gxTpr_Rolesecpolid_N = Convert.ToInt16(n4RoleSecPolId);
+			obj1.gxTpr_Rolecredate_N = Convert.ToInt16(n979RoleCreDate);
+			obj1.gxTpr_Rolecreuser_N = Convert.ToInt16(n980RoleCreUser);
+			obj1.gxTpr_Roleupddate_N = Convert.ToInt16(n981RoleUpdDate);
+			obj1.gxTpr_Roleupduser_N = Convert.ToInt16(n982RoleUpdUser);
 			obj1.gxTpr_Mode = Gx_mode;
 		}
 
@@ -2292,14 +2292,14 @@ namespace Jalnora.Security.API
 			Z980RoleCreUser = obj1.gxTpr_Rolecreuser_Z;
 			Z981RoleUpdDate = obj1.gxTpr_Roleupddate_Z;
 			Z982RoleUpdUser = obj1.gxTpr_Roleupduser_Z;
-			n3RoleExtId = (bool)(Convert.ToBoolean(obj1.gxTpr_Roleextid_N));
-			n15RoleName = (bool)(Convert.ToBoolean(obj1.gxTpr_Rolename_N));
-			n740RoleDsc = (bool)(Convert.ToBoolean(obj1.gxTpr_Roledsc_N));
-			n4RoleSecPolId = (bool)(Convert.ToBoolean(obj1.gxTpr_Rolesecpolid_N));
-			n979RoleCreDate = (bool)(Convert.ToBoolean(obj1.gxTpr_Rolecredate_N));
-			n980RoleCreUser = (bool)(Convert.ToBoolean(obj1.gxTpr_Rolecreuser_N));
-			n981RoleUpdDate = (bool)(Convert.ToBoolean(obj1.gxTpr_Roleupddate_N));
-			n982RoleUpdUser = (bool)(Convert.ToBoolean(obj1.gxTpr_Roleupduser_N));
+			n3RoleExtId = Convert.ToBoolean(obj1.gxTpr_Roleextid_N);
+			n15RoleName = Convert.ToBoolean(obj1.gxTpr_Rolename_N);
+			n740RoleDsc = Convert.ToBoolean(obj1.gxTpr_Roledsc_N);
+			n4RoleSecPolId = Convert.ToBoolean(obj1.gxTpr_Rolesecpolid_N);
+			n979RoleCreDate = Convert.ToBoolean(obj1.gxTpr_Rolecredate_N);
+			n980RoleCreUser = Convert.ToBoolean(obj1.gxTpr_Rolecreuser_N);
+			n981RoleUpdDate = Convert.ToBoolean(obj1.gxTpr_Roleupddate_N);
+			n982RoleUpdUser = Convert.ToBoolean(obj1.gxTpr_Roleupduser_N);
 			Gx_mode = obj1.gxTpr_Mode;
 		}
 
@@ -2312,8 +2312,8 @@ namespace Jalnora.Security.API
 			obj128.gxTpr_Rolelngid_Z = Z688RoleLngId;
 			obj128.gxTpr_Rolenamelng_Z = Z689RoleNameLng;
 			obj128.gxTpr_Roledsclng_Z = Z742RoleDscLng;
-			obj128.gxTpr_Rolenamelng_N = (short)(Convert.ToInt16(n689RoleNameLng));
-			obj128.gxTpr_Roledsclng_N = (short)(Convert.ToInt16(n742RoleDscLng));
+			obj128.gxTpr_Rolenamelng_N = Convert.ToInt16(n689RoleNameLng);
+			obj128.gxTpr_Roledsclng_N = Convert.ToInt16(n742RoleDscLng);
 			obj128.gxTpr_Modified = nIsMod_128;
 		}
 
@@ -2334,8 +2334,8 @@ namespace Jalnora.Security.API
 			Z688RoleLngId = obj128.gxTpr_Rolelngid_Z;
 			Z689RoleNameLng = obj128.gxTpr_Rolenamelng_Z;
 			Z742RoleDscLng = obj128.gxTpr_Roledsclng_Z;
-			n689RoleNameLng = (bool)(Convert.ToBoolean(obj128.gxTpr_Rolenamelng_N));
-			n742RoleDscLng = (bool)(Convert.ToBoolean(obj128.gxTpr_Roledsclng_N));
+			n689RoleNameLng = Convert.ToBoolean(obj128.gxTpr_Rolenamelng_N);
+			n742RoleDscLng = Convert.ToBoolean(obj128.gxTpr_Roledsclng_N);
 			nIsMod_128 = obj128.gxTpr_Modified;
 		}
 
@@ -2348,7 +2348,7 @@ namespace Jalnora.Security.API
 			obj135.gxTpr_Rolepropid_Z = Z695RolePropId;
 			obj135.gxTpr_Roleproptoken_Z = Z696RolePropToken;
 			obj135.gxTpr_Rolepropvalue_Z = Z697RolePropValue;
-			obj135.gxTpr_Rolepropvalue_N = (short)(Convert.ToInt16(n697RolePropValue));
+			obj135.gxTpr_Rolepropvalue_N = Convert.ToInt16(n697RolePropValue);
 			obj135.gxTpr_Modified = nIsMod_135;
 		}
 
@@ -2369,7 +2369,7 @@ namespace Jalnora.Security.API
 			Z695RolePropId = obj135.gxTpr_Rolepropid_Z;
 			Z696RolePropToken = obj135.gxTpr_Roleproptoken_Z;
 			Z697RolePropValue = obj135.gxTpr_Rolepropvalue_Z;
-			n697RolePropValue = (bool)(Convert.ToBoolean(obj135.gxTpr_Rolepropvalue_N));
+			n697RolePropValue = Convert.ToBoolean(obj135.gxTpr_Rolepropvalue_N);
 			nIsMod_135 = obj135.gxTpr_Modified;
 		}
 
@@ -2941,15 +2941,15 @@ namespace Jalnora.Security.API
 			A15RoleName = "";
 			Z740RoleDsc = "";
 			A740RoleDsc = "";
-			Z979RoleCreDate = (DateTime)(DateTime.MinValue);
-			A979RoleCreDate = (DateTime)(DateTime.MinValue);
+			Z979RoleCreDate = DateTime.MinValue;
+			A979RoleCreDate = DateTime.MinValue;
 			Z980RoleCreUser = "";
 			A980RoleCreUser = "";
-			Z981RoleUpdDate = (DateTime)(DateTime.MinValue);
-			A981RoleUpdDate = (DateTime)(DateTime.MinValue);
+			Z981RoleUpdDate = DateTime.MinValue;
+			A981RoleUpdDate = DateTime.MinValue;
 			Z982RoleUpdUser = "";
 			A982RoleUpdUser = "";
-			AV23Now = (DateTime)(DateTime.MinValue);
+			AV23Now = DateTime.MinValue;
 			AV24UserGUIDLoged = "";
 			GXt_char1 = "";
 			BC000110_A2RoleId = new long[1] ;
@@ -3136,7 +3136,7 @@ namespace Jalnora.Security.API
 			BC000138_n697RolePropValue = new bool[] {false} ;
 			BC000138_A1RepId = new int[1] ;
 			i980RoleCreUser = "";
-			i979RoleCreDate = (DateTime)(DateTime.MinValue);
+			i979RoleCreDate = DateTime.MinValue;
 			i13RoleGUID = "";
 			BackMsgLst = new msglist();
 			LclMsgLst = new msglist();
@@ -3263,11 +3263,11 @@ namespace Jalnora.Security.API
 			Z13RoleGUID = new gamgenerateguid(context).executeUdp( );
 			A13RoleGUID = new gamgenerateguid(context).executeUdp( );
 			i13RoleGUID = new gamgenerateguid(context).executeUdp( );
-			Z979RoleCreDate = (DateTime)(DateTime.MinValue);
+			Z979RoleCreDate = DateTime.MinValue;
 			n979RoleCreDate = false;
-			A979RoleCreDate = (DateTime)(DateTime.MinValue);
+			A979RoleCreDate = DateTime.MinValue;
 			n979RoleCreDate = false;
-			i979RoleCreDate = (DateTime)(DateTime.MinValue);
+			i979RoleCreDate = DateTime.MinValue;
 			n979RoleCreDate = false;
 			Z980RoleCreUser = "";
 			n980RoleCreUser = false;
