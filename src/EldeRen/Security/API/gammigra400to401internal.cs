@@ -94,12 +94,10 @@ namespace EldeRen.Security.API
 				A1040UserIsDevice = P00GZ2_A1040UserIsDevice[0];
 				A40UserName = P00GZ2_A40UserName[0];
 				A286UserGUID = P00GZ2_A286UserGUID[0];
-				GXt_char1 = A51UserPwd;
 				// The new hash is computed from the trimmed GUID, then the trimmed user name, then
 				// the trimmed GUID again. For GUID "ab" and name "joe", the hashed input is
 				// "abjoeab". The old password value is not part of the input.
-				new gamhash(context ).execute(  "sh5",  StringUtil.Trim( A286UserGUID)+StringUtil.Trim( A40UserName)+StringUtil.Trim( A286UserGUID), out  GXt_char1) ;
-				A51UserPwd = GXt_char1;
+				new gamhash(context ).execute(  "sh5",  StringUtil.Trim( A286UserGUID)+StringUtil.Trim( A40UserName)+StringUtil.Trim( A286UserGUID), out  A51UserPwd) ;
 				// The encryption tag is stored with the hash so the value is read back under the
 				// scheme that produced it. Clearing the null flag on the next line is what lets
 				// the tag be written as a non-null value.
@@ -190,11 +188,9 @@ namespace EldeRen.Security.API
 				A1RepId = P00GZ8_A1RepId[0];
 				A131AppId = P00GZ8_A131AppId[0];
 				A576AppEnvId = P00GZ8_A576AppEnvId[0];
-				GXt_char1 = A577AppEnvGUID;
 				// Every environment the cursor returns gets a newly generated GUID. Running the
 				// procedure twice gives the same environments different GUIDs again.
-				new gamgenerateguid(context ).execute( out  GXt_char1) ;
-				A577AppEnvGUID = GXt_char1;
+				new gamgenerateguid(context ).execute( out  A577AppEnvGUID) ;
 				/* Using cursor P00GZ9 */
 				pr_default.execute(7, new Object[] {A577AppEnvGUID, A1RepId, A131AppId, A576AppEnvId});
 				pr_default.close(7);
@@ -296,9 +292,7 @@ namespace EldeRen.Security.API
 					// The created environment always gets id 1, order 1 and a fresh GUID. Its
 					// server settings are copied from the template row read earlier.
 					A576AppEnvId = 1;
-					GXt_char1 = A577AppEnvGUID;
-					new gamgenerateguid(context ).execute( out  GXt_char1) ;
-					A577AppEnvGUID = GXt_char1;
+					new gamgenerateguid(context ).execute( out  A577AppEnvGUID) ;
 					A715AppEnvName = AV12Name;
 					n715AppEnvName = false;
 					A581AppEnvSrvHttps = AV13Secure;
@@ -609,7 +603,6 @@ namespace EldeRen.Security.API
 			A622AppEnvCreDate = DateTime.MinValue;
 			W624AppEnvUpdDate = DateTime.MinValue;
 			A624AppEnvUpdDate = DateTime.MinValue;
-			GXt_char1 = "";
 			Gx_emsg = "";
 			A677AppNumId = "";
 			A679AppNumDate = DateTime.MinValue;
@@ -725,7 +718,6 @@ namespace EldeRen.Security.API
 		private string W580AppEnvSrvVirDir ;
 		private string W582AppEnvSrvPgmPac ;
 		private string W583AppEnvSrvPgmExt ;
-		private string GXt_char1 ;
 		private string Gx_emsg ;
 		private string A677AppNumId ;
 		private string A36SysParId ;

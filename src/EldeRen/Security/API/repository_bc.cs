@@ -515,9 +515,7 @@ namespace EldeRen.Security.API {
             {
                // The logged user's GUID must be fetched before the creation-user default below
                // uses it.
-               GXt_char1 = AV19UserGUIDLoged;
-               new getuserguidloged(context ).execute( out  GXt_char1) ;
-               AV19UserGUIDLoged = GXt_char1;
+               new getuserguidloged(context ).execute( out  AV19UserGUIDLoged) ;
             }
             if ( IsIns( )  && (DateTime.MinValue==A406RepUpdDate) && ( Gx_BScreen == 0 ) )
             {
@@ -614,9 +612,7 @@ namespace EldeRen.Security.API {
             // insert.
             if ( IsIns( )  && String.IsNullOrEmpty(StringUtil.RTrim( A285RepGUID)) && ( Gx_BScreen == 0 ) )
             {
-               GXt_char1 = A285RepGUID;
-               new gamgenerateguid(context ).execute( out  GXt_char1) ;
-               A285RepGUID = GXt_char1;
+               new gamgenerateguid(context ).execute( out  A285RepGUID) ;
             }
             if ( IsIns( )  && ( A284RepUserChrMinLog == 0 ) && ( Gx_BScreen == 0 ) )
             {

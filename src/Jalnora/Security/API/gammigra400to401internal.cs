@@ -97,14 +97,12 @@ namespace Jalnora.Security.API {
 						// never rehashes a password that was already set.
 						if ( ! ( ( ! (String.IsNullOrEmpty(StringUtil.RTrim( A51UserPwd))) ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( A1102UserPwdEncryption))) ) ) )
 						{
-							GXt_char1 = A51UserPwd;
 							// The new password is derived, not random: it is the "sh5" hash of the
 							// trimmed GUID, then the trimmed user name, then the trimmed GUID
 							// again. For GUID "g" and name "dev", the hash input is "gdevg".
 							// Changing this order, or the trimming, yields a different stored
 							// value for the same account.
-							new gamhash(context ).execute(  "sh5",  StringUtil.Trim( A286UserGUID)+StringUtil.Trim( A40UserName)+StringUtil.Trim( A286UserGUID), out  GXt_char1) ;
-							A51UserPwd = GXt_char1;
+							new gamhash(context ).execute(  "sh5",  StringUtil.Trim( A286UserGUID)+StringUtil.Trim( A40UserName)+StringUtil.Trim( A286UserGUID), out  A51UserPwd) ;
 							// The encryption tag must match the algorithm passed to gamhash just
 							// above. The null flag is cleared so the update writes the tag rather
 							// than a database null.
@@ -252,9 +250,7 @@ namespace Jalnora.Security.API {
 					// Existing GUIDs are kept, so a rerun changes nothing here.
 					if ( ! ( ! (String.IsNullOrEmpty(StringUtil.RTrim( A577AppEnvGUID))) ) )
 					{
-						GXt_char1 = A577AppEnvGUID;
-						new gamgenerateguid(context ).execute( out  GXt_char1) ;
-						A577AppEnvGUID = GXt_char1;
+						new gamgenerateguid(context ).execute( out  A577AppEnvGUID) ;
 						/* Using cursor P00GZ13 */
 						pr_default.execute(11, new Object[] {A577AppEnvGUID, A1RepId, A131AppId, A576AppEnvId});
 						pr_default.close(11);
@@ -370,9 +366,7 @@ namespace Jalnora.Security.API {
 						// because the application was just shown to have no environment row, so
 						// the Id cannot collide.
 						A576AppEnvId = 1;
-						GXt_char1 = A577AppEnvGUID;
-						new gamgenerateguid(context ).execute( out  GXt_char1) ;
-						A577AppEnvGUID = GXt_char1;
+						new gamgenerateguid(context ).execute( out  A577AppEnvGUID) ;
 						A715AppEnvName = AV12Name;
 						n715AppEnvName = false;
 						A581AppEnvSrvHttps = AV13Secure;
@@ -711,7 +705,6 @@ namespace Jalnora.Security.API {
 			A622AppEnvCreDate = DateTime.MinValue;
 			W624AppEnvUpdDate = DateTime.MinValue;
 			A624AppEnvUpdDate = DateTime.MinValue;
-			GXt_char1 = "";
 			Gx_emsg = "";
 			A677AppNumId = "";
 			A679AppNumDate = DateTime.MinValue;
@@ -855,7 +848,6 @@ namespace Jalnora.Security.API {
 		private String W580AppEnvSrvVirDir ;
 		private String W582AppEnvSrvPgmPac ;
 		private String W583AppEnvSrvPgmExt ;
-		private String GXt_char1 ;
 		private String Gx_emsg ;
 		private String A677AppNumId ;
 		private String A36SysParId ;

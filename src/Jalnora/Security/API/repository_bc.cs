@@ -435,9 +435,7 @@ namespace Jalnora.Security.API
 			}
 			if ( StringUtil.StrCmp(Gx_mode, "DSP") != 0 )
 			{
-				GXt_char1 = AV19UserGUIDLoged;
-				new getuserguidloged(context ).execute( out  GXt_char1) ;
-				AV19UserGUIDLoged = GXt_char1;
+				new getuserguidloged(context ).execute( out  AV19UserGUIDLoged) ;
 			}
 			// A406RepUpdDate reads the clock itself, while A404RepCreDate below uses AV18Now, so
 			// the two stamps on a new row can differ slightly.
@@ -539,9 +537,7 @@ namespace Jalnora.Security.API
 			// is kept as given.
 			if ( ( StringUtil.StrCmp(Gx_mode, "INS") == 0 ) && String.IsNullOrEmpty(StringUtil.RTrim( A285RepGUID)) && ( Gx_BScreen == 0 ) )
 			{
-				GXt_char1 = A285RepGUID;
-				new gamgenerateguid(context ).execute( out  GXt_char1) ;
-				A285RepGUID = GXt_char1;
+				new gamgenerateguid(context ).execute( out  A285RepGUID) ;
 			}
 			// A zero minimum login length becomes 3.
 			if ( ( StringUtil.StrCmp(Gx_mode, "INS") == 0 ) && ( A284RepUserChrMinLog == 0 ) && ( Gx_BScreen == 0 ) )

@@ -390,9 +390,7 @@ namespace Jalnora.Security.API
 			}
 			if ( StringUtil.StrCmp(Gx_mode, "DSP") != 0 )
 			{
-				GXt_char1 = AV24UserGUIDLoged;
-				new getuserguidloged(context ).execute( out  GXt_char1) ;
-				AV24UserGUIDLoged = GXt_char1;
+				new getuserguidloged(context ).execute( out  AV24UserGUIDLoged) ;
 			}
 			// On insert, the creator is filled in only if none was given. Gx_BScreen 0 limits this
 			// to the normal path, not a nested check.
@@ -412,9 +410,7 @@ namespace Jalnora.Security.API
 			// and later checked for uniqueness.
 			if ( ( StringUtil.StrCmp(Gx_mode, "INS") == 0 ) && (String.IsNullOrEmpty(StringUtil.RTrim( A13RoleGUID))) && ( Gx_BScreen == 0 ) )
 			{
-				GXt_char1 = A13RoleGUID;
-				new gamgenerateguid(context ).execute( out  GXt_char1) ;
-				A13RoleGUID = GXt_char1;
+				new gamgenerateguid(context ).execute( out  A13RoleGUID) ;
 			}
 		}
 
@@ -1239,12 +1235,10 @@ namespace Jalnora.Security.API
 			n981RoleUpdDate = false;
 			if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
 			{
-				GXt_int2 = A2RoleId;
 				// The role id is assigned only here, on insert, and after all validation. Checks
 				// that run earlier, such as the GUID uniqueness query, therefore see the id the
 				// caller supplied (or zero).
-				new gamreturnidentificator(context ).execute( A1RepId, "Role", ref  AV23Now, out  GXt_int2) ;
-				A2RoleId = GXt_int2;
+				new gamreturnidentificator(context ).execute( A1RepId, "Role", ref  AV23Now, out  A2RoleId) ;
 			}
 			A982RoleUpdUser = AV24UserGUIDLoged;
 			n982RoleUpdUser = false;
@@ -2951,7 +2945,6 @@ namespace Jalnora.Security.API
 			A982RoleUpdUser = "";
 			AV23Now = DateTime.MinValue;
 			AV24UserGUIDLoged = "";
-			GXt_char1 = "";
 			BC000110_A2RoleId = new long[1] ;
 			BC000110_A13RoleGUID = new String[] {""} ;
 			BC000110_A3RoleExtId = new String[] {""} ;
@@ -3304,7 +3297,6 @@ namespace Jalnora.Security.API
 		private int A4RoleSecPolId ;
 		private long Z2RoleId ;
 		private long A2RoleId ;
-		private long GXt_int2 ;
 		private String scmdbuf ;
 		private String PreviousTooltip ;
 		private String PreviousCaption ;
@@ -3317,7 +3309,6 @@ namespace Jalnora.Security.API
 		private String Z740RoleDsc ;
 		private String A740RoleDsc ;
 		private String AV24UserGUIDLoged ;
-		private String GXt_char1 ;
 		private String Z689RoleNameLng ;
 		private String A689RoleNameLng ;
 		private String Z742RoleDscLng ;
