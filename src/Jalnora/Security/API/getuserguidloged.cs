@@ -38,34 +38,34 @@ namespace Jalnora.Security.API
 		{
 		}
 
-		public void execute( out string aP0_UserLogin )
+		public void execute( out string aP0_UserGUID )
 		{
-			this.AV8UserLogin = "" ;
+			this.AV8UserGUID = "" ;
 			initialize();
 			executePrivate();
-			aP0_UserLogin=this.AV8UserLogin;
+			aP0_UserGUID=this.AV8UserGUID;
 		}
 
 		public string executeUdp( )
 		{
-			this.AV8UserLogin = "" ;
+			this.AV8UserGUID = "" ;
 			initialize();
 			executePrivate();
-			aP0_UserLogin=this.AV8UserLogin;
-			return AV8UserLogin ;
+			aP0_UserGUID=this.AV8UserGUID;
+			return AV8UserGUID ;
 		}
 
-		public void executeSubmit( out string aP0_UserLogin )
+		public void executeSubmit( out string aP0_UserGUID )
 		{
 			getuserguidloged objgetuserguidloged;
 			objgetuserguidloged = new getuserguidloged();
-			objgetuserguidloged.AV8UserLogin = "" ;
+			objgetuserguidloged.AV8UserGUID = "" ;
 			objgetuserguidloged.context.SetSubmitInitialConfig(context);
 			objgetuserguidloged.initialize();
 			// Runs on a pool thread. The out value below is read from this instance, not the
 			// queued one, so it is always the empty string.
 			System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objgetuserguidloged);
-			aP0_UserLogin=this.AV8UserLogin;
+			aP0_UserGUID=this.AV8UserGUID;
 		}
 
 		private void executePrivateCatch( object stateInfo )
@@ -83,7 +83,7 @@ namespace Jalnora.Security.API
 
 		void executePrivate( )
 		{
-			AV8UserLogin = "" ;
+			AV8UserGUID = "" ;
 			// Reads the "GAMSession" entry from the web session. With no signed-in session the
 			// result stays an empty string.
 			AV14String = AV15WebSession.Get("GAMSession");
@@ -92,8 +92,7 @@ namespace Jalnora.Security.API
 			if ( ! ( String.IsNullOrEmpty(StringUtil.RTrim( AV14String)) ) )
 			{
 				AV13Session.FromJSonString(AV14String, null);
-				// Returns the user's GUID, not the login name.
-				AV8UserLogin = AV13Session.gxTpr_User.gxTpr_Guid;
+				AV8UserGUID = AV13Session.gxTpr_User.gxTpr_Guid;
 			}
 			cleanup();
 		}
@@ -121,9 +120,9 @@ namespace Jalnora.Security.API
 		}
 
 		private string AV14String ;
-		private string AV8UserLogin ;
+		private string AV8UserGUID ;
 		private IGxSession AV15WebSession ;
-		private string aP0_UserLogin ;
+		private string aP0_UserGUID ;
 		private SdtSessionSDT AV13Session ;
 	}
 
